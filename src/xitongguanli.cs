@@ -11,6 +11,43 @@ namespace xtfw
 {
     public partial class xitongguanli : UCFather
     {
+        private bool sfemailup;
+        // Becomes "+" once the page has loaded, so binding the currency list saves nothing.
+        private string shijian = "";
+        // The host's callback after a skin or colour change.
+        public MethodInvoker c;
+        public xitongguanli()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Switches the mail editor between editing (true) and idle (false); while editing, the
+        /// account list is locked.
+        /// </summary>
+        private void btntf(bool tf)
+        {
+            this.jm_dgv_youxiang.Enabled = !tf;
+        }
+        /// <summary>
+        /// Fills the account list, the currency and the interval from the database, and offers
+        /// the program itself as the shortcut to drag out.
+        /// </summary>
+        private void xitongguanli_Load(object sender, EventArgs e)
+        {
+            gy.jiajiemi jm = new jiajiemi();
+            foreach (DataRow dr in new MailDAL().SelectMail().Rows)
+            {
+                this.jm_dgv_youxiang.Rows.Add(dr["mailID"], dr["bianhao"], jm.jiemi(dr["Email"].ToString()), dr["smtp"], dr["server"], dr["chushiEMail"]);
+            }
+            BossDAL boss = new BossDAL();
+            this.jmComboBox1.DataSource = boss.SelectMoney();
+            this.jmComboBox1.SelectedValue = boss.SelectBoss("moneyID");
+            this.jmNumericUpDown1.Value = Convert.ToDecimal(boss.SelectBoss("HLGXPL"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.StartupPath, "lnks"));
+            ListViewItem item = this.listView1.Items.Add(Application.ProductName);
+            item.Tag = Application.ExecutablePath;
+            shijian = "+";
+        }
         /// <summary>
         /// Saves the mail account being edited: inserts it when no row has this mailID yet,
         /// otherwise updates it and the selected grid row. The address, user name and password go
