@@ -106,9 +106,13 @@ namespace xtfw
                 // first character of the domain is lost.
                 sdfsda = this.jm_cbox_emailhou.Text.Split('.')[0].Substring(1);
             }
-            // The code reads Rows[0] below without checking it, so a suffix with no matching smtp
-            // row throws there. When several rows match, the first one is used.
+            // When several rows match, the first one is used.
             dt= ddd.SelectDuankou(" and smtp like '%"+ sdfsda.Replace("'", "''") + "%'");
+            if (dt.Rows.Count == 0)
+            {
+                MessageBox.Show("不支持该邮箱！");
+                return;
+            }
             // count(*) comes back as a string, so the test is against "0" and not 0.
             if (mema.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "'") == "0")
             {
@@ -127,13 +131,13 @@ namespace xtfw
                 // userinfo, for the user whose pdadmin is '1'.
                 if (mema.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "' and chushiEMail='1'") != "0")
                 {
-                    int upuserx = serc.UpdateUserInfo("update userinfo set Email='" + jm.jiami(this.jm_txt_email.Text.Trim()) + "',AlterDate=getdate() where Username='" + up_user.GetName("YongName", "where pdadmin='1'") + "'");
+                    int upuserx = serc.UpdateUserInfo("update userinfo set Email='" + jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text) + "',AlterDate=getdate() where Username='" + up_user.GetName("YongName", "where pdadmin='1'") + "'");
                     // When no userinfo row was updated, a sync record is queued with the same
                     // encrypted value instead.
                     if (upuserx < 1)
                     {
                         dal.xinxitongbu xinxitongbu = new xinxitongbu();
-                        xinxitongbu.CreatTongBu(xinxitongbu.TongbuType.UpdateUser, jm.jiami(jm_txt_email.Text.Trim()), dal.xinxitongbu.GuanLianType.本机电脑版, dal.xinxitongbu.TableNameType.UserInfo);
+                        xinxitongbu.CreatTongBu(xinxitongbu.TongbuType.UpdateUser, jm.jiami(jm_txt_email.Text.Trim() + jm_cbox_emailhou.Text), dal.xinxitongbu.GuanLianType.本机电脑版, dal.xinxitongbu.TableNameType.UserInfo);
                     }
                 }
                 mema.updateMail(this.jm_txt_bianhao.Text, "", jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text), jm.jiami(this.jm_txt_email.Text.Trim()), jm.jiami(this.jm_txt_yxpswd.Text.Trim()), dt.Rows[0]["bianhaoID"].ToString());

@@ -23,7 +23,7 @@ public class xitongguanliTests : IDisposable
 
     public xitongguanliTests()
     {
-        SqlHelper.ExecuteNonQuery("delete from Mail; delete from xinxitongbu; replace into userinfo values('admin','',now()); update Boss set HLGXPL=5,moneyID='RMB'");
+        SqlHelper.ExecuteNonQuery("delete from Mail; delete from xinxitongbu; replace into userinfo values('admin','',now()); update Boss set HLGXPL=5,moneyID='RMB'; replace into duankou values('5','smtp.sina.com','25')");
     }
     public void Dispose()
     {
@@ -112,7 +112,7 @@ public class xitongguanliTests : IDisposable
         DataRow r = Yihang("select * from Mail");
         Assert.Equal(new object[] { jm.jiami("xin@hotmail.com"), jm.jiami("pw2"), "4" }, new[] { r["Email"], r["EmailPwd"], r["duankouID"] });
         Assert.Equal(new object[] { "m1", "", "xin@hotmail.com", "smtp.live.com", "587", "1" }, Hang(0));
-        Assert.Equal(jm.jiami("xin"), Yihang("select Email from userinfo where Username='admin'")[0]);
+        Assert.Equal(jm.jiami("xin@hotmail.com"), Yihang("select Email from userinfo where Username='admin'")[0]);
         Assert.Equal("0", SqlHelper.ExecuteScalar("select count(*) from xinxitongbu"));
 
         // With no userinfo row to change, a sync record is queued instead.
@@ -121,19 +121,21 @@ public class xitongguanliTests : IDisposable
         Tianxie("m1", "wu", "@163.com", "pw3");
         Assert.Equal(0, Baocun());
         DataRow t = Yihang("select * from xinxitongbu");
-        Assert.Equal(new object[] { "UpdateUser", jm.jiami("wu"), "本机电脑版", "UserInfo" }, new[] { t["TongbuType"], t["Neirong"], t["GuanLianType"], t["TableName"] });
+        Assert.Equal(new object[] { "UpdateUser", jm.jiami("wu@163.com"), "本机电脑版", "UserInfo" }, new[] { t["TongbuType"], t["Neirong"], t["GuanLianType"], t["TableName"] });
     }
 
     [Fact]
     public void CuowuBeiJujue()
     {
+        SqlHelper.ExecuteNonQuery("delete from duankou where bianhaoID='5'");
         Kaiye();
         string[][] cuowu = {
             new[] { "", "zhang", "@163.com", "pw" },
             new[] { "m1", "", "@163.com", "pw" },
             new[] { "m1", "zhang", "", "pw" },
             new[] { "m1", "zh ang", "@163.com", "pw" },
-            new[] { "m1", "zhang", "@163.com", "" } };
+            new[] { "m1", "zhang", "@163.com", "" },
+            new[] { "m1", "zhang", "@sina.com", "pw" } };
         foreach (string[] c in cuowu)
         {
             Tianxie(c[0], c[1], c[2], c[3]);
