@@ -82,41 +82,41 @@ namespace xtfw
                 MessageBox.Show("邮箱密码不能为空！");
                 return;
             }
-            MailDAL mema = new MailDAL();
-            dal.duankouDAL ddd = new duankouDAL();
+            MailDAL mail = new MailDAL();
+            dal.duankouDAL duankou = new duankouDAL();
             gy.jiajiemi jm = new jiajiemi();
             dal.User up_user = new dal.User();
             gy.Service serc = new gy.Service();
             DataTable dt = new DataTable();
-            string sdfsda = "";
+            string smtpguanjianzi = "";
             // Derives a fragment to match against the smtp column. "@vip.qq.com" gives "qq"
             // (Split('.')[1]); "@hotmail.com" gives "live"; any other suffix such as "@163.com"
             // gives "163".
             if (this.jm_cbox_emailhou.Text == "@vip.qq.com")
             {
-                sdfsda = this.jm_cbox_emailhou.Text.Split('.')[1];
+                smtpguanjianzi = this.jm_cbox_emailhou.Text.Split('.')[1];
             }
             else if (this.jm_cbox_emailhou.Text == "@hotmail.com")
             {
-                sdfsda = "live";
+                smtpguanjianzi = "live";
             }
             else
             {
                 // Substring(1) drops the leading '@', so the suffix must start with '@' or the
                 // first character of the domain is lost.
-                sdfsda = this.jm_cbox_emailhou.Text.Split('.')[0].Substring(1);
+                smtpguanjianzi = this.jm_cbox_emailhou.Text.Split('.')[0].Substring(1);
             }
             // When several rows match, the first one is used.
-            dt= ddd.SelectDuankou(" and smtp like '%"+ sdfsda.Replace("'", "''") + "%'");
+            dt= duankou.SelectDuankou(" and smtp like '%"+ smtpguanjianzi.Replace("'", "''") + "%'");
             if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("不支持该邮箱！");
                 return;
             }
             // count(*) comes back as a string, so the test is against "0" and not 0.
-            if (mema.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "'") == "0")
+            if (mail.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "'") == "0")
             {
-                mema.InsertMail(this.jm_txt_bianhao.Text, "", jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text), jm.jiami(this.jm_txt_email.Text.Trim()), jm.jiami(this.jm_txt_yxpswd.Text.Trim()), dt.Rows[0]["bianhaoID"].ToString(),"0");
+                mail.InsertMail(this.jm_txt_bianhao.Text, "", jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text), jm.jiami(this.jm_txt_email.Text.Trim()), jm.jiami(this.jm_txt_yxpswd.Text.Trim()), dt.Rows[0]["bianhaoID"].ToString(),"0");
                 this.jm_dgv_youxiang.Rows.Add();
                 this.jm_dgv_youxiang.Rows[this.jm_dgv_youxiang.Rows.Count - 1].Cells["mailID"].Value = this.jm_txt_bianhao.Text;
                 this.jm_dgv_youxiang.Rows[this.jm_dgv_youxiang.Rows.Count - 1].Cells["bianhao"].Value = "";
@@ -129,7 +129,7 @@ namespace xtfw
             {
                 // Only the row flagged chushiEMail='1' also pushes the encrypted address into
                 // userinfo, for the user whose pdadmin is '1'.
-                if (mema.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "' and chushiEMail='1'") != "0")
+                if (mail.SelectEmail("count(*)", "where mailID='" + this.jm_txt_bianhao.Text.Replace("'", "''") + "' and chushiEMail='1'") != "0")
                 {
                     int upuserx = serc.UpdateUserInfo("update userinfo set Email='" + jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text) + "',AlterDate=getdate() where Username='" + up_user.GetName("YongName", "where pdadmin='1'") + "'");
                     // When no userinfo row was updated, a sync record is queued with the same
@@ -140,7 +140,7 @@ namespace xtfw
                         xinxitongbu.CreatTongBu(xinxitongbu.TongbuType.UpdateUser, jm.jiami(jm_txt_email.Text.Trim() + jm_cbox_emailhou.Text), dal.xinxitongbu.GuanLianType.本机电脑版, dal.xinxitongbu.TableNameType.UserInfo);
                     }
                 }
-                mema.updateMail(this.jm_txt_bianhao.Text, "", jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text), jm.jiami(this.jm_txt_email.Text.Trim()), jm.jiami(this.jm_txt_yxpswd.Text.Trim()), dt.Rows[0]["bianhaoID"].ToString());
+                mail.updateMail(this.jm_txt_bianhao.Text, "", jm.jiami(this.jm_txt_email.Text.Trim() + this.jm_cbox_emailhou.Text), jm.jiami(this.jm_txt_email.Text.Trim()), jm.jiami(this.jm_txt_yxpswd.Text.Trim()), dt.Rows[0]["bianhaoID"].ToString());
                 // Assumes a row is still selected, which the CellClick path provides; with no
                 // selection, SelectedRows[0] throws.
                 this.jm_dgv_youxiang.SelectedRows[0].Cells["mailID"].Value = this.jm_txt_bianhao.Text;
