@@ -222,8 +222,8 @@ namespace xtfw
             {
                 this.jmNumericUpDown1.Value = 20;
             }
-            BossDAL ss = new BossDAL();
-            ss.UpdateBoss("update Boss set HLGXPL=" + this.jmNumericUpDown1.Value);
+            BossDAL boss = new BossDAL();
+            boss.UpdateBoss("update Boss set HLGXPL=" + this.jmNumericUpDown1.Value);
         }
         private void jmCboSkin_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -263,8 +263,8 @@ namespace xtfw
             if (shijian == "+")
             {
                 if (this.jmComboBox1.SelectedValue == null) return;
-                BossDAL mm = new BossDAL();
-                mm.UpdateBoss("update Boss set moneyID='" + this.jmComboBox1.SelectedValue.ToString().Replace("'", "''") + "'");
+                BossDAL boss = new BossDAL();
+                boss.UpdateBoss("update Boss set moneyID='" + this.jmComboBox1.SelectedValue.ToString().Replace("'", "''") + "'");
             }
         }
 
