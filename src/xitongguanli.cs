@@ -316,14 +316,14 @@ namespace xtfw
 
         
         /// <summary>
-        /// Writes a shortcut at path fame that points to filefole. It uses the application folder
+        /// Writes a shortcut at path lujing that points to mubiao. It uses the application folder
         /// as the working directory and Install.ico as the icon. WindowStyle 1 is a normal window.
         /// </summary>
-        private void kuaijfs(string fame, string filefole)
+        private void kuaijfs(string lujing, string mubiao)
         {
             IWshRuntimeLibrary.WshShell ws = new IWshRuntimeLibrary.WshShellClass();
-            IWshRuntimeLibrary.IWshShortcut s = (IWshRuntimeLibrary.IWshShortcut)ws.CreateShortcut(fame);
-            s.TargetPath = filefole;
+            IWshRuntimeLibrary.IWshShortcut s = (IWshRuntimeLibrary.IWshShortcut)ws.CreateShortcut(lujing);
+            s.TargetPath = mubiao;
             s.WorkingDirectory = System.Windows.Forms.Application.StartupPath;
             s.WindowStyle = 1;
             s.IconLocation = System.Windows.Forms.Application.StartupPath + "\\Install.ico";
