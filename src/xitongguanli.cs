@@ -332,9 +332,9 @@ namespace xtfw
 
         private void jm_txt_email_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only ASCII letters, digits, '_' and backspace (8) are let through. '@' and '.' are
+            // Only ASCII letters, digits, '_' and backspace are let through. '@' and '.' are
             // blocked, which keeps the domain out of the text box.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == 8 || e.KeyChar == '_')
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == (char)Keys.Back || e.KeyChar == '_')
             {
                 e.Handled = false;
             }
